@@ -2,11 +2,466 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using BrightIdeasSoftware;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using Aspose.Email.Clients;
+using Aspose.Email.Clients.Imap;
+using Aspose.Email.Mapi;
+using Aspose.Email.Storage.Mbox;
+using Aspose.Email.Storage.Pst;
+using Microsoft.VisualBasic;
 
 namespace GarneVex
 {
     public partial class GarneVex : Form
     {
+        private PersonalStorage pst;
+        private bool checking;
+
+        public GarneVex()
+        {
+            InitializeComponent();
+            Att1.ImageAspectName = "szAttachment";
+            olvColumnMessageType.ImageAspectName = "szType";
+        }
+
+        private TreeView[] Trees
+        {
+            get { return new TreeView[] { treeView1, treeViewMails, treeViewCalendar, treeViewContact, treeViewTask, treeViewNotes, treeViewJournal }; }
+        }
+
+        private void GarneVex_Load(object sender, EventArgs e)
+        {
+            toolStripStatusL1.Text = "Ready: add a PST file.";
+        }
+
+        private void openToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = "PST files (*.pst)|*.pst";
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    try
+                    {
+                        LoadPst(dialog.FileName);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+            }
+        }
+
+        private void toolStripButton1_Click(object sender, EventArgs e)
+        {
+            openToolStripMenuItem_Click(sender, e);
+        }
+
+        internal void LoadPst(string fileName)
+        {
+            toolStripStatusL1.Text = "Loading " + fileName;
+            progressBar1.Value = 0;
+            PersonalStorage storage = PersonalStorage.FromFile(fileName);
+            if (pst != null)
+            {
+                pst.Dispose();
+            }
+            pst = storage;
+            naviBar1_ActiveBandChanging(naviBar1, null);
+            foreach (TreeView tree in Trees)
+            {
+                tree.Nodes.Clear();
+            }
+            int count = AddFolders(pst.RootFolder.GetSubFolders(), treeView1.Nodes, null);
+            progressBar1.Value = progressBar1.Maximum;
+            toolStripStatusL1.Text = fileName + ": " + count + " folders";
+        }
+
+        private int AddFolders(List<FolderInfo> folders, TreeNodeCollection nodes, TreeNode kindParent)
+        {
+            int count = 0;
+            foreach (FolderInfo folder in folders)
+            {
+                TreeView kindTree;
+                KindTrees.TryGetValue(folder.ContainerClass, out kindTree);
+                TreeNode kindNode = new TreeNode(folder.DisplayName);
+                kindNode.Tag = folder;
+                if (kindParent != null && kindParent.TreeView == kindTree)
+                {
+                    kindParent.Nodes.Add(kindNode);
+                }
+                else if (kindTree != null)
+                {
+                    kindTree.Nodes.Add(kindNode);
+                }
+                TreeNode node = nodes.Add(folder.DisplayName);
+                node.Tag = folder;
+                progressBar1.PerformStep();
+                count += 1 + AddFolders(folder.GetSubFolders(), node.Nodes, kindNode);
+            }
+            return count;
+        }
+
+        private Dictionary<string, TreeView> KindTrees
+        {
+            get
+            {
+                return new Dictionary<string, TreeView> { { "IPF.Note", treeViewMails }, { "IPF.Appointment", treeViewCalendar }, { "IPF.Contact", treeViewContact }, { "IPF.Task", treeViewTask }, { "IPF.StickyNote", treeViewNotes }, { "IPF.Journal", treeViewJournal } };
+            }
+        }
+
+        private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            ShowFolder((FolderInfo)e.Node.Tag);
+        }
+
+        private void treeViewMails_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            ShowFolder((FolderInfo)e.Node.Tag);
+        }
+
+        private void treeViewCalendar_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            ShowFolder((FolderInfo)e.Node.Tag);
+        }
+
+        private void treeViewContact_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            ShowFolder((FolderInfo)e.Node.Tag);
+        }
+
+        private void treeViewTask_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            ShowFolder((FolderInfo)e.Node.Tag);
+        }
+
+        private void treeViewNotes_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            ShowFolder((FolderInfo)e.Node.Tag);
+        }
+
+        private void treeViewJournal_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            ShowFolder((FolderInfo)e.Node.Tag);
+        }
+
+        internal void ShowFolder(FolderInfo folder)
+        {
+            naviBar1_ActiveBandChanging(naviBar1, null);
+            fastObjectListView1.SetObjects(folder.EnumerateMapiMessages().Select(m => new MailItem(m)));
+            toolStripStatusL1.Text = folder.DisplayName + ": " + fastObjectListView1.VirtualListSize + " items";
+        }
+
+        private void fastObjectListView1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            MailItem item = fastObjectListView1.SelectedObject as MailItem;
+            if (item != null)
+            {
+                textBoxszFrom.Text = item.szFrom;
+                textBoxszSubject.Text = item.szSubject;
+                textBoxszTo.Text = item.szTo;
+                textBoxszCc.Text = item.szCc;
+                textBoxszDate.Text = item.szDate;
+                webBrowser1.DocumentText = item.Message.BodyHtml;
+                listView1.Items.Clear();
+                foreach (MapiAttachment attachment in item.Message.Attachments)
+                {
+                    listView1.Items.Add(attachment.FileName).Tag = attachment;
+                }
+            }
+        }
+
+        private void listView1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (listView1.SelectedItems.Count > 0)
+            {
+                MapiAttachment attachment = (MapiAttachment)listView1.SelectedItems[0].Tag;
+                using (SaveFileDialog dialog = new SaveFileDialog())
+                {
+                    dialog.FileName = attachment.FileName;
+                    if (dialog.ShowDialog(this) == DialogResult.OK)
+                    {
+                        attachment.Save(dialog.FileName);
+                    }
+                }
+            }
+        }
+
+        private void naviBar1_ActiveBandChanging(object sender, Guifreaks.NavigationBar.NaviBandEventArgs e)
+        {
+            fastObjectListView1.SetObjects(new MailItem[0]);
+            textBoxszFrom.Text = textBoxszSubject.Text = textBoxszTo.Text = textBoxszCc.Text = textBoxszDate.Text = "";
+            webBrowser1.DocumentText = "";
+            listView1.Items.Clear();
+        }
+
+        private void naviBandContact_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void CheckSubfolders(TreeNode node)
+        {
+            if (!checking)
+            {
+                checking = true;
+                SetChecked(node.Nodes, node.Checked);
+                checking = false;
+            }
+        }
+
+        private static void SetChecked(TreeNodeCollection nodes, bool check)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                node.Checked = check;
+                SetChecked(node.Nodes, check);
+            }
+        }
+
+        private void treeView1_AfterCheck(object sender, TreeViewEventArgs e)
+        {
+            CheckSubfolders(e.Node);
+        }
+
+        private void treeViewMails_AfterCheck(object sender, TreeViewEventArgs e)
+        {
+            CheckSubfolders(e.Node);
+        }
+
+        private void treeViewCalendar_AfterCheck(object sender, TreeViewEventArgs e)
+        {
+            CheckSubfolders(e.Node);
+        }
+
+        private void treeViewContact_AfterCheck(object sender, TreeViewEventArgs e)
+        {
+            CheckSubfolders(e.Node);
+        }
+
+        private void treeViewTask_AfterCheck(object sender, TreeViewEventArgs e)
+        {
+            CheckSubfolders(e.Node);
+        }
+
+        private void treeViewNotes_AfterCheck(object sender, TreeViewEventArgs e)
+        {
+            CheckSubfolders(e.Node);
+        }
+
+        private void treeViewJournal_AfterCheck(object sender, TreeViewEventArgs e)
+        {
+            CheckSubfolders(e.Node);
+        }
+
+        internal List<FolderInfo> Folders(bool checkedOnly)
+        {
+            List<FolderInfo> folders = new List<FolderInfo>();
+            foreach (TreeView tree in Trees)
+            {
+                AddFolders(tree.Nodes, checkedOnly, folders);
+            }
+            return folders;
+        }
+
+        private static void AddFolders(TreeNodeCollection nodes, bool checkedOnly, List<FolderInfo> folders)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                if ((node.Checked || !checkedOnly) && !folders.Contains((FolderInfo)node.Tag))
+                {
+                    folders.Add((FolderInfo)node.Tag);
+                }
+                AddFolders(node.Nodes, checkedOnly, folders);
+            }
+        }
+
+        private void toolStripButton2_Click(object sender, EventArgs e)
+        {
+            Export(Folders(true));
+        }
+
+        private void exportMailboxToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Export(Folders(false));
+        }
+
+        private void Export(List<FolderInfo> folders)
+        {
+            if (folders.Count == 0)
+            {
+                MessageBox.Show("Add a PST file first, and tick the folders to convert.", Text);
+                return;
+            }
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+            {
+                dialog.Description = "Folder for the MBOX files";
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    MessageBox.Show(WriteMbox(folders, dialog.SelectedPath) + " messages were written to " + folders.Count + " MBOX files.", Text);
+                }
+            }
+        }
+
+        internal int WriteMbox(List<FolderInfo> folders, string outputFolder)
+        {
+            int count = 0;
+            progressBar1.Maximum = folders.Count;
+            progressBar1.Value = 0;
+            foreach (FolderInfo folder in folders)
+            {
+                toolStripStatusL1.Text = "Converting " + folder.DisplayName;
+                using (MboxrdStorageWriter writer = new MboxrdStorageWriter(Path.Combine(outputFolder, folder.DisplayName + ".mbox"), false))
+                {
+                    foreach (MapiMessage message in folder.EnumerateMapiMessages())
+                    {
+                        writer.WriteMessage(message.ToMailMessage(new MailConversionOptions()));
+                        count++;
+                    }
+                }
+                progressBar1.PerformStep();
+            }
+            toolStripStatusL1.Text = count + " messages written to " + outputFolder;
+            return count;
+        }
+
+        private void toolStripButton1_Click_1(object sender, EventArgs e)
+        {
+            Upload("Gmail");
+        }
+
+        private void toolStripButton6_Click(object sender, EventArgs e)
+        {
+            Upload("Office365");
+        }
+
+        private void Upload(string service)
+        {
+            if (Folders(true).Count == 0)
+            {
+                MessageBox.Show("Add a PST file first, and tick the folders to upload.", Text);
+                return;
+            }
+            using (SignIn signIn = new SignIn())
+            {
+                signIn.Text = service + " sign-in";
+                if (signIn.ShowDialog(this) == DialogResult.OK)
+                {
+                    MessageBox.Show(Upload(service, signIn.textBoxEmail.Text, signIn.textBoxPassword.Text), Text);
+                }
+            }
+        }
+
+        internal string Upload(string service, string email, string password)
+        {
+            if (email == "" || password == "")
+            {
+                return "Enter the e-mail address and the password.";
+            }
+            int count = 0;
+            try
+            {
+                List<FolderInfo> folders = Folders(true);
+                progressBar1.Maximum = folders.Count;
+                progressBar1.Value = 0;
+                using (ImapClient client = new ImapClient(ConfigurationManager.AppSettings[service + "Host"], int.Parse(ConfigurationManager.AppSettings[service + "Port"]), email, password, SecurityOptions.Auto))
+                {
+                    foreach (FolderInfo folder in folders)
+                    {
+                        toolStripStatusL1.Text = "Uploading " + folder.DisplayName;
+                        if (!client.ExistFolder(folder.DisplayName))
+                        {
+                            client.CreateFolder(folder.DisplayName);
+                        }
+                        foreach (MapiMessage message in folder.EnumerateMapiMessages())
+                        {
+                            client.AppendMessage(folder.DisplayName, message.ToMailMessage(new MailConversionOptions()));
+                            count++;
+                        }
+                        progressBar1.PerformStep();
+                    }
+                }
+                return count + " messages were uploaded to " + email + ".";
+            }
+            catch (Exception ex)
+            {
+                return "The upload stopped after " + count + " messages: " + ex.Message;
+            }
+            finally
+            {
+                toolStripStatusL1.Text = count + " messages uploaded";
+            }
+        }
+
+        private void toolStripButton3_Click(object sender, EventArgs e)
+        {
+            string address = ConfigurationManager.AppSettings["PurchasePage"];
+            try
+            {
+                Process.Start(address);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Open " + address + " in a web browser to buy the program.", Text);
+            }
+        }
+
+        private void toolStripButton4_Click(object sender, EventArgs e)
+        {
+            string key = Interaction.InputBox("Activation key:", Text, "");
+            MessageBox.Show(Activate(key), Text);
+        }
+
+        internal string Activate(string key)
+        {
+            if (key.Trim() == "")
+            {
+                return "Enter the activation key.";
+            }
+            try
+            {
+                using (WebClient client = new WebClient())
+                {
+                    client.UploadValues(ConfigurationManager.AppSettings["ActivationAddress"], new NameValueCollection { { "key", key.Trim() } });
+                }
+                return "The activation key was accepted.";
+            }
+            catch (WebException ex) when (ex.Response is HttpWebResponse && ((HttpWebResponse)ex.Response).StatusCode == HttpStatusCode.Forbidden)
+            {
+                return "The activation key was refused.";
+            }
+            catch (WebException ex)
+            {
+                return "The licence server can't be reached: " + ex.Message;
+            }
+        }
+
+        private void MainHelp_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show("1. Add a PST file (File > Open or Add File).\n2. Tick the folders to work on; ticking a folder ticks its subfolders.\n3. Convert writes each ticked folder as an MBOX file (File > Export Mailbox writes them all); IMAP Gmail and Office 365 upload them to your account.", "Help");
+        }
+
+        private void aboutUsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(Text + "\nVersion " + Application.ProductVersion, "About");
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void toolStripButton5_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         /// <summary>
         /// Builds the main window; resume calls mirror the suspend calls at the start.
         /// </summary>
@@ -973,5 +1428,87 @@ namespace GarneVex
             ResumeLayout(false);
             PerformLayout();
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            if (disposing && pst != null)
+            {
+                pst.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private System.ComponentModel.IContainer components = null;
+        internal MenuStrip menuStrip1;
+        internal ToolStripMenuItem MainMenuFile;
+        internal ToolStripMenuItem MainMenuOpen;
+        internal ToolStripMenuItem MainExportMailbox;
+        internal ToolStripMenuItem MainExit;
+        internal ToolStripMenuItem MainHelp;
+        internal ToolStripMenuItem MainAboutUs;
+        internal ToolStrip toolStrip1;
+        internal ToolStripButton toolStripOpen;
+        internal ToolStripSeparator toolStripSeparator1;
+        internal ToolStripButton toolStripConvert;
+        internal ToolStripSeparator toolStripSeparator2;
+        internal ToolStripButton toolStripOffice365;
+        internal ToolStripSeparator toolStripSeparator5;
+        internal ToolStripButton toolStripButton1;
+        internal ToolStripSeparator toolStripSeparator6;
+        internal ToolStripButton toolStripSupport;
+        internal ToolStripSeparator toolStripSeparator3;
+        internal ToolStripButton toolStripAboutUs;
+        internal ToolStripSeparator toolStripSeparator4;
+        internal ToolStripButton toolStripExit;
+        internal StatusStrip statusStrip1;
+        internal ToolStripProgressBar progressBar1;
+        internal ToolStripStatusLabel toolStripStatusL1;
+        internal SplitContainer splitContainer1;
+        internal Guifreaks.NavigationBar.NaviBar naviBar1;
+        internal Guifreaks.NavigationBar.NaviBand naviBandMail;
+        internal TreeView treeViewMails;
+        internal ImageList imageList1;
+        internal Guifreaks.NavigationBar.NaviBand naviBandJournal;
+        internal TreeView treeViewJournal;
+        internal Guifreaks.NavigationBar.NaviBand naviBandCalendar;
+        internal TreeView treeViewCalendar;
+        internal Guifreaks.NavigationBar.NaviBand naviBandFolder;
+        internal TreeView treeView1;
+        internal Guifreaks.NavigationBar.NaviBand naviBandTask;
+        internal TreeView treeViewTask;
+        internal Guifreaks.NavigationBar.NaviBand naviBandContact;
+        internal TreeView treeViewContact;
+        internal Guifreaks.NavigationBar.NaviBand naviBandNotes;
+        internal TreeView treeViewNotes;
+        internal SplitContainer splitContainer2;
+        internal FastObjectListView fastObjectListView1;
+        internal OLVColumn olvColumn1;
+        internal OLVColumn Att1;
+        internal OLVColumn olvColumnMessageType;
+        internal OLVColumn olvColumnFrom;
+        internal OLVColumn olvColumnSubject;
+        internal OLVColumn olvColumnDate;
+        internal ImageList imageList2;
+        internal TabControl tabControl1;
+        internal TabPage tabPageMailPreview;
+        internal WebBrowser webBrowser1;
+        internal TabPage tabPageMailAttachment;
+        internal ListView listView1;
+        internal Panel panel5;
+        internal TextBox textBoxszDate;
+        internal TextBox textBoxszCc;
+        internal TextBox textBoxszTo;
+        internal TextBox textBoxszSubject;
+        internal TextBox textBoxszFrom;
+        internal Label MailDate;
+        internal Label MailCc;
+        internal Label MailTo;
+        internal Label MailSubject;
+        internal Label MailFrom;
+        internal PictureBox pictureBox1;
     }
 }

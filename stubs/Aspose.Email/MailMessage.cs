@@ -197,7 +197,7 @@ namespace Aspose.Email.Clients.Imap
 
         public void AppendMessage(string folderName, MailMessage message)
         {
-            client.GetFolder(folderName).Append(message.mime);
+            client.GetFolder(folderName).Append(new MailKit.AppendRequest(message.mime));
         }
 
         public void Dispose()

@@ -26,6 +26,7 @@ namespace GarneVex
         public GarneVex()
         {
             InitializeComponent();
+            progressBar1.Step = 1;
             Att1.ImageAspectName = "szAttachment";
             olvColumnMessageType.ImageAspectName = "szType";
         }

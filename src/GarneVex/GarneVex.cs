@@ -22,6 +22,7 @@ namespace GarneVex
     {
         private PersonalStorage pst;
         private bool checking;
+        private readonly Dictionary<string, TreeView> kindTrees;
 
         public GarneVex()
         {
@@ -29,6 +30,7 @@ namespace GarneVex
             progressBar1.Step = 1;
             Att1.ImageAspectName = "szAttachment";
             olvColumnMessageType.ImageAspectName = "szType";
+            kindTrees = new Dictionary<string, TreeView> { { "IPF.Note", treeViewMails }, { "IPF.Appointment", treeViewCalendar }, { "IPF.Contact", treeViewContact }, { "IPF.Task", treeViewTask }, { "IPF.StickyNote", treeViewNotes }, { "IPF.Journal", treeViewJournal } };
         }
 
         private TreeView[] Trees
@@ -75,7 +77,7 @@ namespace GarneVex
                 pst.Dispose();
             }
             pst = storage;
-            naviBar1_ActiveBandChanging(naviBar1, null);
+            ClearItemView();
             foreach (TreeView tree in Trees)
             {
                 tree.Nodes.Clear();
@@ -91,7 +93,7 @@ namespace GarneVex
             foreach (FolderInfo folder in folders)
             {
                 TreeView kindTree;
-                KindTrees.TryGetValue(folder.ContainerClass, out kindTree);
+                kindTrees.TryGetValue(folder.ContainerClass, out kindTree);
                 TreeNode kindNode = new TreeNode(folder.DisplayName);
                 kindNode.Tag = folder;
                 if (kindParent != null && kindParent.TreeView == kindTree)
@@ -108,14 +110,6 @@ namespace GarneVex
                 count += 1 + AddFolders(folder.GetSubFolders(), node.Nodes, kindNode);
             }
             return count;
-        }
-
-        private Dictionary<string, TreeView> KindTrees
-        {
-            get
-            {
-                return new Dictionary<string, TreeView> { { "IPF.Note", treeViewMails }, { "IPF.Appointment", treeViewCalendar }, { "IPF.Contact", treeViewContact }, { "IPF.Task", treeViewTask }, { "IPF.StickyNote", treeViewNotes }, { "IPF.Journal", treeViewJournal } };
-            }
         }
 
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
@@ -155,7 +149,7 @@ namespace GarneVex
 
         internal void ShowFolder(FolderInfo folder)
         {
-            naviBar1_ActiveBandChanging(naviBar1, null);
+            ClearItemView();
             fastObjectListView1.SetObjects(folder.EnumerateMapiMessages().Select(m => new MailItem(m)));
             toolStripStatusL1.Text = folder.DisplayName + ": " + fastObjectListView1.VirtualListSize + " items";
         }
@@ -196,6 +190,11 @@ namespace GarneVex
         }
 
         private void naviBar1_ActiveBandChanging(object sender, Guifreaks.NavigationBar.NaviBandEventArgs e)
+        {
+            ClearItemView();
+        }
+
+        private void ClearItemView()
         {
             fastObjectListView1.SetObjects(new MailItem[0]);
             textBoxszFrom.Text = textBoxszSubject.Text = textBoxszTo.Text = textBoxszCc.Text = textBoxszDate.Text = "";
@@ -266,12 +265,12 @@ namespace GarneVex
             List<FolderInfo> folders = new List<FolderInfo>();
             foreach (TreeView tree in Trees)
             {
-                AddFolders(tree.Nodes, checkedOnly, folders);
+                CollectFolders(tree.Nodes, checkedOnly, folders);
             }
             return folders;
         }
 
-        private static void AddFolders(TreeNodeCollection nodes, bool checkedOnly, List<FolderInfo> folders)
+        private static void CollectFolders(TreeNodeCollection nodes, bool checkedOnly, List<FolderInfo> folders)
         {
             foreach (TreeNode node in nodes)
             {
@@ -279,7 +278,7 @@ namespace GarneVex
                 {
                     folders.Add((FolderInfo)node.Tag);
                 }
-                AddFolders(node.Nodes, checkedOnly, folders);
+                CollectFolders(node.Nodes, checkedOnly, folders);
             }
         }
 

@@ -64,92 +64,93 @@ namespace PDFCreatorTool
 
         public void CreatePDFFromHTMLFile(Aspose.Email.MailMessage message, string FileName)
         {
+            
+            if (string.IsNullOrEmpty(tempPath))
+            {
+                tempPath = Path.GetTempPath();
+            }
+
+            var HTMLFilePath = Path.Combine(tempPath, GetFormNumber() + ".html");
+            string messageHeader = "<p style=\"background-color: #fff; color:#000; line-height:25px; font-family: verdana, Times, serif; font-size:12px; padding-top:8px; border-bottom: 1px solid #000;\">";
+
             try
             {
-                
-                if (string.IsNullOrEmpty(tempPath))
-                {
-                    tempPath = Path.GetTempPath();
-                }
+                messageHeader += "<b>From:</b> " + message.From.DisplayName + " [" + message.From.Address + "]<br>" + Environment.NewLine;
 
-                var HTMLFilePath = Path.Combine(tempPath, GetFormNumber() + ".html");
-                string messageHeader = "<p style=\"background-color: #fff; color:#000; line-height:25px; font-family: verdana, Times, serif; font-size:12px; padding-top:8px; border-bottom: 1px solid #000;\">";
+                messageHeader += "<b>Date:</b> " + message.Date.ToString() + "<br>" + Environment.NewLine;
+
+                messageHeader += "<b>To:</b> " + GetReciepent(message.To) + "<br>" + Environment.NewLine;
+
+                if (!string.IsNullOrEmpty(GetReciepent(message.CC))) messageHeader += "<b>Cc:</b> " + GetReciepent(message.CC) + "<br>" + Environment.NewLine;
+                if (!string.IsNullOrEmpty(GetReciepent(message.Bcc))) messageHeader += "<b>Bcc:</b> " + GetReciepent(message.Bcc) + "<br>" + Environment.NewLine;
+
+                messageHeader += "<b>Subject:</b> " + message.Subject + "<br>" + Environment.NewLine;
 
                 try
                 {
-                    messageHeader += "<b>From:</b> " + message.From.DisplayName + " [" + message.From.Address + "]<br>" + Environment.NewLine;
-
-                    messageHeader += "<b>Date:</b> " + message.Date.ToString() + "<br>" + Environment.NewLine;
-
-                    messageHeader += "<b>To:</b> " + GetReciepent(message.To) + "<br>" + Environment.NewLine;
-
-                    if (!string.IsNullOrEmpty(GetReciepent(message.CC))) messageHeader += "<b>Cc:</b> " + GetReciepent(message.CC) + "<br>" + Environment.NewLine;
-                    if (!string.IsNullOrEmpty(GetReciepent(message.Bcc))) messageHeader += "<b>Bcc:</b> " + GetReciepent(message.Bcc) + "<br>" + Environment.NewLine;
-
-                    messageHeader += "<b>Subject:</b> " + message.Subject + "<br>" + Environment.NewLine;
-
-                    try
+                    if (message.Attachments != null && message.Attachments.Count > 0)
                     {
-                        if (message.Attachments != null && message.Attachments.Count > 0)
+                        messageHeader += "<b>Att:</b> ";
+                        foreach (Aspose.Email.Attachment att in message.Attachments)
                         {
-                            messageHeader += "<b>Att:</b> ";
-                            foreach (Aspose.Email.Attachment att in message.Attachments)
+                            messageHeader += att.Name + "; ";
+
+                            var hmlAttachmentPath = GetPathInFolder(tempPath, att.Name);
+                            if (hmlAttachmentPath != null)
                             {
-                                messageHeader += att.Name + "; ";
-
-                                var hmlAttachmentPath = GetPathInFolder(tempPath, att.Name);
-                                if (hmlAttachmentPath != null)
-                                {
-                                    att.Save(hmlAttachmentPath);
-                                }
-
+                                att.Save(hmlAttachmentPath);
                             }
-                            messageHeader += "<br>" + Environment.NewLine;
+
                         }
+                        messageHeader += "<br>" + Environment.NewLine;
                     }
-                    catch { }
                 }
                 catch { }
+            }
+            catch { }
 
-                messageHeader += "</p><br>" + Environment.NewLine;
-                
-                try
+            messageHeader += "</p><br>" + Environment.NewLine;
+            
+            try
+            {
+                message.Save(HTMLFilePath, SaveOptions.CreateSaveOptions(MailMessageSaveType.HtmlFormat));
+                if (File.Exists(HTMLFilePath))
                 {
-                    try
-                    {
-                        message.Save(HTMLFilePath, SaveOptions.CreateSaveOptions(MailMessageSaveType.HtmlFormat));
-                        if (File.Exists(HTMLFilePath))
-                        {
 
-                            prepend(messageHeader, HTMLFilePath);
-
-                        }
-                    }
-                    catch { }
-
-
-                    
-                    string exeFilePath = Path.Combine(Directory.GetCurrentDirectory(), "wkhtmltopdf.exe");
-
-                    ProcessStartInfo processWKHTMLToPDF = new ProcessStartInfo();
-
-                    processWKHTMLToPDF.FileName = exeFilePath;
-                    processWKHTMLToPDF.UseShellExecute = false;
-                    processWKHTMLToPDF.CreateNoWindow = true;
-                    processWKHTMLToPDF.WindowStyle = ProcessWindowStyle.Hidden;
-                    processWKHTMLToPDF.Arguments = "\"" + HTMLFilePath + "\" \"" + FileName + "\"";
-
-                    using (Process process = System.Diagnostics.Process.Start(processWKHTMLToPDF))
-                    {
-                        process.WaitForExit();
-                    }
-                    File.Delete(HTMLFilePath);
+                    prepend(messageHeader, HTMLFilePath);
 
                 }
-                catch (Exception) { }
+
+
                 
+                string exeFilePath = Path.Combine(Directory.GetCurrentDirectory(), "wkhtmltopdf.exe");
+
+                ProcessStartInfo processWKHTMLToPDF = new ProcessStartInfo();
+
+                processWKHTMLToPDF.FileName = exeFilePath;
+                processWKHTMLToPDF.UseShellExecute = false;
+                processWKHTMLToPDF.CreateNoWindow = true;
+                processWKHTMLToPDF.WindowStyle = ProcessWindowStyle.Hidden;
+                processWKHTMLToPDF.Arguments = "\"" + HTMLFilePath + "\" \"" + FileName + "\"";
+
+                using (Process process = System.Diagnostics.Process.Start(processWKHTMLToPDF))
+                {
+                    process.WaitForExit();
+                }
+                if (!File.Exists(FileName))
+                {
+                    throw new IOException("wkhtmltopdf.exe did not create " + FileName);
+                }
+
             }
-            catch (Exception ) { }
+            finally
+            {
+                if (File.Exists(HTMLFilePath))
+                {
+                    File.Delete(HTMLFilePath);
+                }
+            }
+            
            
         }
 
@@ -188,87 +189,88 @@ namespace PDFCreatorTool
 
         public void CreatePDFFromHTMLFile(Aspose.Email.Mapi.MapiMessage message, string FileName)
         {
+            if (string.IsNullOrEmpty(tempPath))
+            {
+                tempPath = Path.GetTempPath();
+            }
+
+            var HTMLFilePath = Path.Combine(tempPath, GetFormNumber() + ".html");
+            string messageHeader = "<p style=\"background-color: #fff; color:#000;line-height:25px; font-family: verdana, Times, serif; font-size:12px; padding-top:8px; border-bottom: 1px solid #000;\">";
             try
             {
-                if (string.IsNullOrEmpty(tempPath))
-                {
-                    tempPath = Path.GetTempPath();
-                }
+                messageHeader += "<b>From:</b> " + message.SenderName + " [" + message.SenderEmailAddress + "]<br>" + Environment.NewLine;
 
-                var HTMLFilePath = Path.Combine(tempPath, GetFormNumber() + ".html");
-                string messageHeader = "<p style=\"background-color: #fff; color:#000;line-height:25px; font-family: verdana, Times, serif; font-size:12px; padding-top:8px; border-bottom: 1px solid #000;\">";
+                messageHeader += "<b>Date:</b> " + message.DeliveryTime.ToString() + "<br>" + Environment.NewLine;
+
+                messageHeader += "<b>To:</b> " + GetReciepent(message, MapiRecipientType.MAPI_TO) + "<br>" + Environment.NewLine;
+
+                if (!string.IsNullOrEmpty(GetReciepent(message, MapiRecipientType.MAPI_CC)))
+                    messageHeader += "<b>Cc:</b> " + GetReciepent(message, MapiRecipientType.MAPI_CC) + "<br>" + Environment.NewLine;
+
+                if (!string.IsNullOrEmpty(GetReciepent(message, MapiRecipientType.MAPI_BCC)))
+                    messageHeader += "<b>Bcc:</b> " + GetReciepent(message, MapiRecipientType.MAPI_BCC) + "<br>" + Environment.NewLine;
+
+                messageHeader += "<b>Subject:</b> " + message.Subject + "<br>" + Environment.NewLine;
+
                 try
                 {
-                    messageHeader += "<b>From:</b> " + message.SenderName + " [" + message.SenderEmailAddress + "]<br>" + Environment.NewLine;
-
-                    messageHeader += "<b>Date:</b> " + message.DeliveryTime.ToString() + "<br>" + Environment.NewLine;
-
-                    messageHeader += "<b>To:</b> " + GetReciepent(message, MapiRecipientType.MAPI_TO) + "<br>" + Environment.NewLine;
-
-                    if (!string.IsNullOrEmpty(GetReciepent(message, MapiRecipientType.MAPI_CC)))
-                        messageHeader += "<b>Cc:</b> " + GetReciepent(message, MapiRecipientType.MAPI_CC) + "<br>" + Environment.NewLine;
-
-                    if (!string.IsNullOrEmpty(GetReciepent(message, MapiRecipientType.MAPI_BCC)))
-                        messageHeader += "<b>Bcc:</b> " + GetReciepent(message, MapiRecipientType.MAPI_BCC) + "<br>" + Environment.NewLine;
-
-                    messageHeader += "<b>Subject:</b> " + message.Subject + "<br>" + Environment.NewLine;
-
-                    try
+                    if (message.Attachments != null && message.Attachments.Count > 0)
                     {
-                        if (message.Attachments != null && message.Attachments.Count > 0)
+                        messageHeader += "<b>Att:</b> ";
+                        foreach (MapiAttachment att in message.Attachments)
                         {
-                            messageHeader += "<b>Att:</b> ";
-                            foreach (MapiAttachment att in message.Attachments)
+                            messageHeader += att.FileName + "; ";
+
+                            var hmlAttachmentPath = GetPathInFolder(tempPath, att.FileName);
+                            if (hmlAttachmentPath != null)
                             {
-                                messageHeader += att.FileName + "; ";
-
-                                var hmlAttachmentPath = GetPathInFolder(tempPath, att.FileName);
-                                if (hmlAttachmentPath != null)
-                                {
-                                    att.Save(hmlAttachmentPath);
-                                }
-
+                                att.Save(hmlAttachmentPath);
                             }
-                            messageHeader += "<br>" + Environment.NewLine;
+
                         }
+                        messageHeader += "<br>" + Environment.NewLine;
                     }
-                    catch { }
                 }
                 catch { }
-
-                messageHeader += "</p><br>" + Environment.NewLine;
-                try
-                {
-                    try
-                    {
-                        message.Save(HTMLFilePath, SaveOptions.CreateSaveOptions(MailMessageSaveType.HtmlFormat));
-                        if (File.Exists(HTMLFilePath))
-                        {
-                                prepend(messageHeader, HTMLFilePath);
-                        }
-                    }
-                    catch { }
-
-                    string exeFilePath = Path.Combine(Directory.GetCurrentDirectory(), "wkhtmltopdf.exe");
-
-                    ProcessStartInfo processWKHTMLToPDF = new ProcessStartInfo();
-
-                    processWKHTMLToPDF.FileName = exeFilePath;
-                    processWKHTMLToPDF.UseShellExecute = false;
-                    processWKHTMLToPDF.CreateNoWindow = true;
-                    processWKHTMLToPDF.WindowStyle = ProcessWindowStyle.Hidden;
-                    processWKHTMLToPDF.Arguments = "\"" + HTMLFilePath + "\" \"" + FileName + "\"";
-
-                    using (Process process = System.Diagnostics.Process.Start(processWKHTMLToPDF))
-                    {
-                        process.WaitForExit();
-                    }
-                    File.Delete(HTMLFilePath);
-
-                }
-                catch (Exception ) { }
             }
-            catch (Exception ) { }
+            catch { }
+
+            messageHeader += "</p><br>" + Environment.NewLine;
+            try
+            {
+                message.Save(HTMLFilePath, SaveOptions.CreateSaveOptions(MailMessageSaveType.HtmlFormat));
+                if (File.Exists(HTMLFilePath))
+                {
+                        prepend(messageHeader, HTMLFilePath);
+                }
+
+                string exeFilePath = Path.Combine(Directory.GetCurrentDirectory(), "wkhtmltopdf.exe");
+
+                ProcessStartInfo processWKHTMLToPDF = new ProcessStartInfo();
+
+                processWKHTMLToPDF.FileName = exeFilePath;
+                processWKHTMLToPDF.UseShellExecute = false;
+                processWKHTMLToPDF.CreateNoWindow = true;
+                processWKHTMLToPDF.WindowStyle = ProcessWindowStyle.Hidden;
+                processWKHTMLToPDF.Arguments = "\"" + HTMLFilePath + "\" \"" + FileName + "\"";
+
+                using (Process process = System.Diagnostics.Process.Start(processWKHTMLToPDF))
+                {
+                    process.WaitForExit();
+                }
+                if (!File.Exists(FileName))
+                {
+                    throw new IOException("wkhtmltopdf.exe did not create " + FileName);
+                }
+
+            }
+            finally
+            {
+                if (File.Exists(HTMLFilePath))
+                {
+                    File.Delete(HTMLFilePath);
+                }
+            }
 
         }
 

@@ -150,7 +150,6 @@ namespace PDFCreatorTool
                     File.Delete(HTMLFilePath);
                 }
             }
-            
            
         }
 

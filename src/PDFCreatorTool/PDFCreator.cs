@@ -13,53 +13,52 @@ namespace PDFCreatorTool
         public string tempPath { get; set; }
         public string GetFormNumber()
         {
-            var guid = Guid.NewGuid();
-            var bytes = guid.ToByteArray();
+            var bytes = Guid.NewGuid().ToByteArray();
             var value = BitConverter.ToUInt32(bytes, 0) ^ BitConverter.ToUInt32(bytes, 4) ^ BitConverter.ToUInt32(bytes, 8) ^ BitConverter.ToUInt32(bytes, 12);
             return value.ToString("X");
         }
 
         public string GetReciepent(MapiMessage message, Aspose.Email.Mapi.MapiRecipientType type)
         {
-            string re = "";
+            string recipients = "";
             try
             {
-                foreach (MapiRecipient receipent in message.Recipients)
+                foreach (MapiRecipient recipient in message.Recipients)
                 {
-                    if (receipent.RecipientType == type)
+                    if (recipient.RecipientType == type)
                     {
-                        re += receipent.DisplayName + " [" + receipent.EmailAddress + "]";
-                        re += ",";
+                        recipients += recipient.DisplayName + " [" + recipient.EmailAddress + "]";
+                        recipients += ",";
                     }
                 }
 
-                if (re.Length > 1)
+                if (recipients.Length > 1)
                 {
-                    re = re.Substring(0, re.Length - 1);
+                    recipients = recipients.Substring(0, recipients.Length - 1);
                 }
             }
             catch { }
-            return re;
+            return recipients;
         }
         public string GetReciepent(MailAddressCollection address)
         {
-            string re = "";
+            string recipients = "";
             try
             {
 
-                foreach (MailAddress receipent in address)
+                foreach (MailAddress recipient in address)
                 {
-                    re += receipent.DisplayName + " [" + receipent.Address + "]";
-                    re += ",";
+                    recipients += recipient.DisplayName + " [" + recipient.Address + "]";
+                    recipients += ",";
                 }
 
-                if (re.Length > 1)
+                if (recipients.Length > 1)
                 {
-                    re = re.Substring(0, re.Length - 1);
+                    recipients = recipients.Substring(0, recipients.Length - 1);
                 }
             }
             catch { }
-            return re;
+            return recipients;
         }
 
         public void CreatePDFFromHTMLFile(Aspose.Email.MailMessage message, string FileName)
@@ -95,10 +94,10 @@ namespace PDFCreatorTool
                         {
                             messageHeader += att.Name + "; ";
 
-                            var hmlAttachmentPath = GetPathInFolder(tempPath, att.Name);
-                            if (hmlAttachmentPath != null)
+                            var attachmentPath = GetPathInFolder(tempPath, att.Name);
+                            if (attachmentPath != null)
                             {
-                                att.Save(hmlAttachmentPath);
+                                att.Save(attachmentPath);
                             }
 
                         }
@@ -176,11 +175,11 @@ namespace PDFCreatorTool
         {
             try
             {
-                Byte[] origBytes = System.Text.Encoding.Default.GetBytes(text);
+                Byte[] textBytes = System.Text.Encoding.Default.GetBytes(text);
                 byte[] fileBytes = System.IO.File.ReadAllBytes(file);
                 if (fileBytes.Count() > 0)
                 {
-                    System.IO.File.WriteAllBytes(file, Combine(origBytes, fileBytes));
+                    System.IO.File.WriteAllBytes(file, Combine(textBytes, fileBytes));
                 }
             }
             catch { }
@@ -220,10 +219,10 @@ namespace PDFCreatorTool
                         {
                             messageHeader += att.FileName + "; ";
 
-                            var hmlAttachmentPath = GetPathInFolder(tempPath, att.FileName);
-                            if (hmlAttachmentPath != null)
+                            var attachmentPath = GetPathInFolder(tempPath, att.FileName);
+                            if (attachmentPath != null)
                             {
-                                att.Save(hmlAttachmentPath);
+                                att.Save(attachmentPath);
                             }
 
                         }
@@ -240,7 +239,7 @@ namespace PDFCreatorTool
                 message.Save(HTMLFilePath, SaveOptions.CreateSaveOptions(MailMessageSaveType.HtmlFormat));
                 if (File.Exists(HTMLFilePath))
                 {
-                        prepend(messageHeader, HTMLFilePath);
+                    prepend(messageHeader, HTMLFilePath);
                 }
 
                 string exeFilePath = Path.Combine(Directory.GetCurrentDirectory(), "wkhtmltopdf.exe");

@@ -921,7 +921,7 @@ namespace GarneVex
             // 
             // treeViewCalendar
             // 
-			treeViewCalendar.CheckBoxes = true;
+            treeViewCalendar.CheckBoxes = true;
             treeViewCalendar.Dock = DockStyle.Fill;
             treeViewCalendar.ImageIndex = 0;
             treeViewCalendar.ImageList = imageList1;
